@@ -1,0 +1,8 @@
+namespace DalnoNia.Settings.Filters
+{
+    public enum CleanupNoiseModels
+    {
+        WhiteNoise,
+        CorrelatedNoise
+    }
+}

@@ -1,0 +1,10 @@
+namespace DalnoNia.Settings.Filters
+{
+    public enum CleanupRemoveObjectsColors
+    {
+        Blue,
+        Green,
+        Red,
+        Yellow
+    }
+}

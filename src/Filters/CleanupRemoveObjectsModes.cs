@@ -1,0 +1,9 @@
+namespace DalnoNia.Settings.Filters
+{
+    public enum CleanupRemoveObjectsModes
+    {
+        Stamp,
+        Background,
+        Full
+    }
+}

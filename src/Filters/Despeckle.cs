@@ -1,0 +1,27 @@
+using System.Xml;
+
+namespace DalnoNia.Settings.Filters
+{
+    [System.Serializable]
+    public class Despeckle : BaseFilter
+    {
+        public Despeckle()
+        {
+        }
+
+        public override XmlElement SaveToXml(XmlDocument xml)
+        {
+            XmlElement xe = base.SaveToXml(xml);
+            return xe;
+        }
+
+        /// <summary>
+        /// xn is the parent node. IsEnabled is read from its Despeckle child.
+        /// </summary>
+        public override BaseFilter LoadFromXml(XmlNode xn, bool optional)
+        {
+            base.LoadFromXml(xn.SelectSingleNode("Despeckle"), optional);
+            return this;
+        }
+    }
+}
