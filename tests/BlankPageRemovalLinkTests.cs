@@ -1,4 +1,3 @@
-using DalnoNia.Settings;
 using DalnoNia.Settings.Filters;
 using MelbeTor.Settings;
 

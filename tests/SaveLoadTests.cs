@@ -1,6 +1,5 @@
 using System.Xml;
 using System.Xml.Serialization;
-using DalnoNia.Settings;
 using DalnoNia.Settings.Filters;
 
 namespace DalnoNia.Settings.Tests
