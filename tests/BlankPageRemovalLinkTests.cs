@@ -64,14 +64,17 @@ namespace DalnoNia.Settings.Tests
             Assert.Equal(Guid.Empty, blank.ImageCleanupAdvancedSettingsId);
             Assert.Equal(Guid.Empty, blank.ImageCleanupAdvancedSettingsId);
             Assert.Equal(2, this.asked.Count);
+            blank.StoreItems();
+            Assert.Null(blank.ImageCleanupAdvancedSettingsStored);
         }
 
         [Fact]
-        public void WithoutAHandlerTheStoredProfileIsReturned()
+        public void WithoutAHandlerTheStoredProfileIsReturnedAndAnEmptyIdStaysEmpty()
         {
             var blank = new BlankPageRemoval { ImageCleanupAdvancedSettingsStored = this.profile };
 
             Assert.Same(this.profile, blank.ImageCleanupAdvancedSettings);
+            Assert.Equal(Guid.Empty, blank.ImageCleanupAdvancedSettingsId);
         }
 
         [Fact]

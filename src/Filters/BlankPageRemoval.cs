@@ -32,7 +32,7 @@ namespace DalnoNia.Settings.Filters
         /// <summary>
         /// Resolves the id lazily. While it is Guid.Empty, the getter asks the
         /// GetImageCleanupAdvancedSettings handler and caches the returned profile's id. A null
-        /// result keeps Guid.Empty, so the lookup runs again on the next read.
+        /// result, or no handler, keeps Guid.Empty, so the lookup runs again on the next read.
         /// </summary>
         public Guid ImageCleanupAdvancedSettingsId
         {
@@ -40,7 +40,7 @@ namespace DalnoNia.Settings.Filters
             {
                 if (this.imageCleanupAdvancedSettingsId == Guid.Empty)
                 {
-                    this.imageCleanupAdvancedSettingsId = GetImageCleanupAdvancedSettings(this.imageCleanupAdvancedSettingsId)?.Id ?? Guid.Empty;
+                    this.imageCleanupAdvancedSettingsId = GetImageCleanupAdvancedSettings?.Invoke(this.imageCleanupAdvancedSettingsId)?.Id ?? Guid.Empty;
                 }
                 return this.imageCleanupAdvancedSettingsId;
             }
@@ -137,12 +137,12 @@ namespace DalnoNia.Settings.Filters
         public static event Func<Guid, CleanupAdvancedSettings> GetImageCleanupAdvancedSettings;
 
         /// <summary>
-        /// A default profile is not stored, and in that case any earlier stored value stays as it
-        /// was.
+        /// A default or missing profile is not stored, and in that case any earlier stored value
+        /// stays as it was.
         /// </summary>
         public void StoreItems()
         {
-            if (!this.ImageCleanupAdvancedSettings.IsDefault)
+            if (this.ImageCleanupAdvancedSettings?.IsDefault == false)
             {
                 this.ImageCleanupAdvancedSettingsStored = this.ImageCleanupAdvancedSettings as CleanupAdvancedSettings;
             }
