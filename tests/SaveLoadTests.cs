@@ -37,16 +37,23 @@ namespace DalnoNia.Settings.Tests
         }
 
         [Fact]
-        public void FiltersLoadedFromTheNodeHoldingTheirElementKeepIsEnabled()
+        public void FiltersLoadedFromTheNodeHoldingTheirElementKeepTheirValues()
         {
-            BaseFilter[] filters = [new BlackBorderRemoval(), new Deshade(), new Deskew(), new Despeckle(),
-                new HorLineRemoval(), new StreakRemoval(), new VertLineRemoval()];
+            BaseFilter[] filters = [new BlackBorderRemoval { WhiteNoiseGap = 5, CropImage = true },
+                new Deshade { MinWidth = 1, MinHeight = 2, MaxSpeckleWidth = 3, MaxSpeckleHeight = 4, HorizontalAdjust = 5, VerticalAdjust = 6, Unit = MeasurementUnits.Metric },
+                new Deskew(), new Despeckle(),
+                new HorLineRemoval { MinLength = 1, MaxHeight = 2, MaxGap = 3, EdgeCleanFactor = 4, RepairChars = true, RepairMaxWidth = 5, RepairMinHeight = 6, Unit = MeasurementUnits.English },
+                new StreakRemoval { MaxWidth = 7, Unit = MeasurementUnits.Metric },
+                new VertLineRemoval { MaxWidth = 1, MinHeight = 2, MaxGap = 3, EdgeCleanFactor = 4, RepairChars = true, RepairMaxWidth = 5, RepairMinHeight = 6, Unit = MeasurementUnits.English }];
             foreach (BaseFilter filter in filters)
             {
                 filter.IsEnabled = true;
                 var loaded = (BaseFilter)Activator.CreateInstance(filter.GetType());
                 Assert.Same(loaded, loaded.LoadFromXml(Save(filter.SaveToXml).ParentNode, false));
-                Assert.True(loaded.IsEnabled, filter.GetType().Name);
+                foreach (var property in filter.GetType().GetProperties())
+                {
+                    Assert.True(Equals(property.GetValue(filter), property.GetValue(loaded)), $"{filter.GetType().Name}.{property.Name}");
+                }
             }
         }
 

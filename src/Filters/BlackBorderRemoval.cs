@@ -26,6 +26,12 @@ namespace DalnoNia.Settings.Filters
         public override System.Xml.XmlElement SaveToXml(System.Xml.XmlDocument xml)
         {
             XmlElement xe = base.SaveToXml(xml);
+            XmlElement e = xml.CreateElement("WhiteNoiseGap");
+            e.InnerText = this.WhiteNoiseGap.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("CropImage");
+            e.InnerText = this.CropImage.ToString();
+            xe.AppendChild(e);
             return xe;
         }
 
@@ -35,7 +41,10 @@ namespace DalnoNia.Settings.Filters
         /// </summary>
         public override BaseFilter LoadFromXml(XmlNode xn, bool optional)
         {
-            base.LoadFromXml(xn.SelectSingleNode("BlackBorderRemoval"), optional);
+            XmlNode node = xn.SelectSingleNode("BlackBorderRemoval");
+            base.LoadFromXml(node, optional);
+            this.WhiteNoiseGap = MelbeTor.SettingsLoader.LoadInteger(node, "WhiteNoiseGap", optional);
+            this.CropImage = MelbeTor.SettingsLoader.LoadBoolean(node, "CropImage", optional);
             return this;
         }
 

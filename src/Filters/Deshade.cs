@@ -39,6 +39,27 @@ namespace DalnoNia.Settings.Filters
         public override System.Xml.XmlElement SaveToXml(System.Xml.XmlDocument xml)
         {
             XmlElement xe = base.SaveToXml(xml);
+            XmlElement e = xml.CreateElement("MinWidth");
+            e.InnerText = this.MinWidth.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("MinHeight");
+            e.InnerText = this.MinHeight.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("MaxSpeckleWidth");
+            e.InnerText = this.MaxSpeckleWidth.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("MaxSpeckleHeight");
+            e.InnerText = this.MaxSpeckleHeight.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("HorizontalAdjust");
+            e.InnerText = this.HorizontalAdjust.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("VerticalAdjust");
+            e.InnerText = this.VerticalAdjust.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("Unit");
+            e.InnerText = ((int)this.Unit).ToString();
+            xe.AppendChild(e);
             return xe;
         }
 
@@ -47,7 +68,15 @@ namespace DalnoNia.Settings.Filters
         /// </summary>
         public override BaseFilter LoadFromXml(XmlNode xn, bool optional)
         {
-            base.LoadFromXml(xn.SelectSingleNode("Deshade"), optional);
+            XmlNode node = xn.SelectSingleNode("Deshade");
+            base.LoadFromXml(node, optional);
+            this.MinWidth = MelbeTor.SettingsLoader.LoadInteger(node, "MinWidth", optional);
+            this.MinHeight = MelbeTor.SettingsLoader.LoadInteger(node, "MinHeight", optional);
+            this.MaxSpeckleWidth = MelbeTor.SettingsLoader.LoadInteger(node, "MaxSpeckleWidth", optional);
+            this.MaxSpeckleHeight = MelbeTor.SettingsLoader.LoadInteger(node, "MaxSpeckleHeight", optional);
+            this.HorizontalAdjust = MelbeTor.SettingsLoader.LoadInteger(node, "HorizontalAdjust", optional);
+            this.VerticalAdjust = MelbeTor.SettingsLoader.LoadInteger(node, "VerticalAdjust", optional);
+            this.Unit = (MeasurementUnits)MelbeTor.SettingsLoader.LoadInteger(node, "Unit", optional);
             return this;
         }
 

@@ -40,6 +40,30 @@ namespace DalnoNia.Settings.Filters
         public override System.Xml.XmlElement SaveToXml(System.Xml.XmlDocument xml)
         {
             XmlElement xe = base.SaveToXml(xml);
+            XmlElement e = xml.CreateElement("MinLength");
+            e.InnerText = this.MinLength.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("MaxHeight");
+            e.InnerText = this.MaxHeight.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("MaxGap");
+            e.InnerText = this.MaxGap.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("EdgeCleanFactor");
+            e.InnerText = this.EdgeCleanFactor.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("RepairChars");
+            e.InnerText = this.RepairChars.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("RepairMaxWidth");
+            e.InnerText = this.RepairMaxWidth.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("RepairMinHeight");
+            e.InnerText = this.RepairMinHeight.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("Unit");
+            e.InnerText = ((int)this.Unit).ToString();
+            xe.AppendChild(e);
             return xe;
         }
 
@@ -48,7 +72,16 @@ namespace DalnoNia.Settings.Filters
         /// </summary>
         public override BaseFilter LoadFromXml(XmlNode xn, bool optional)
         {
-            base.LoadFromXml(xn.SelectSingleNode("HorLineRemoval"), optional);
+            XmlNode node = xn.SelectSingleNode("HorLineRemoval");
+            base.LoadFromXml(node, optional);
+            this.MinLength = MelbeTor.SettingsLoader.LoadInteger(node, "MinLength", optional);
+            this.MaxHeight = MelbeTor.SettingsLoader.LoadInteger(node, "MaxHeight", optional);
+            this.MaxGap = MelbeTor.SettingsLoader.LoadInteger(node, "MaxGap", optional);
+            this.EdgeCleanFactor = MelbeTor.SettingsLoader.LoadInteger(node, "EdgeCleanFactor", optional);
+            this.RepairChars = MelbeTor.SettingsLoader.LoadBoolean(node, "RepairChars", optional);
+            this.RepairMaxWidth = MelbeTor.SettingsLoader.LoadInteger(node, "RepairMaxWidth", optional);
+            this.RepairMinHeight = MelbeTor.SettingsLoader.LoadInteger(node, "RepairMinHeight", optional);
+            this.Unit = (MeasurementUnits)MelbeTor.SettingsLoader.LoadInteger(node, "Unit", optional);
             return this;
         }
     }

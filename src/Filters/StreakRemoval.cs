@@ -21,6 +21,12 @@ namespace DalnoNia.Settings.Filters
         public override System.Xml.XmlElement SaveToXml(System.Xml.XmlDocument xml)
         {
             XmlElement xe = base.SaveToXml(xml);
+            XmlElement e = xml.CreateElement("MaxWidth");
+            e.InnerText = this.MaxWidth.ToString();
+            xe.AppendChild(e);
+            e = xml.CreateElement("Unit");
+            e.InnerText = ((int)this.Unit).ToString();
+            xe.AppendChild(e);
             return xe;
         }
 
@@ -30,7 +36,10 @@ namespace DalnoNia.Settings.Filters
         /// </summary>
         public override BaseFilter LoadFromXml(XmlNode xn, bool optional)
         {
-            base.LoadFromXml(xn.SelectSingleNode("StreakRemoval"), optional);
+            XmlNode node = xn.SelectSingleNode("StreakRemoval");
+            base.LoadFromXml(node, optional);
+            this.MaxWidth = MelbeTor.SettingsLoader.LoadInteger(node, "MaxWidth", optional);
+            this.Unit = (MeasurementUnits)MelbeTor.SettingsLoader.LoadInteger(node, "Unit", optional);
             return this;
         }
     }
