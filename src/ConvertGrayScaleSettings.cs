@@ -17,8 +17,7 @@ namespace DalnoNia.Settings
         /// </summary>
         public XmlElement SaveToXml(XmlDocument xml)
         {
-            XmlElement xe = xml.CreateElement("ConvertGrayScaleSettings");
-            return xe;
+            return xml.CreateElement("ConvertGrayScaleSettings");
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace DalnoNia.Settings.Filters
 
         public override XmlElement SaveToXml(XmlDocument xml)
         {
-            XmlElement xe = base.SaveToXml(xml);
-            return xe;
+            return base.SaveToXml(xml);
         }
 
         /// <summary>

@@ -34,8 +34,7 @@ namespace DalnoNia.Settings.Filters
         /// </summary>
         public virtual System.Xml.XmlElement SaveToXml(System.Xml.XmlDocument xml)
         {
-            XmlElement xe = xml.CreateElement(this.GetType().Name);
-            return xe;
+            return xml.CreateElement(this.GetType().Name);
         }
 
         public virtual PredefinedProcess LoadFromXml(XmlNode xn, bool optional)
