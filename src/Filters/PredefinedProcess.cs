@@ -98,15 +98,15 @@ namespace DalnoNia.Settings.Filters
         }
 
         /// <summary>
-        /// xnMain is the parent node. Values come from the child element named after this type.
+        /// xn is the parent node. Values come from the child element named after this type.
         /// </summary>
-        public override PredefinedProcess LoadFromXml(XmlNode xnMain, bool optional)
+        public override PredefinedProcess LoadFromXml(XmlNode xn, bool optional)
         {
-            XmlNode xn = xnMain.SelectSingleNode(this.GetType().Name);
-            this.Contrast = MelbeTor.SettingsLoader.LoadInteger(xn, "Contrast", optional);
-            this.MidPoint = MelbeTor.SettingsLoader.LoadInteger(xn, "MidPoint", optional);
-            this.CompressionQuality = MelbeTor.SettingsLoader.LoadInteger(xn, "CompressionQuality", optional);
-            this.Depth = MelbeTor.SettingsLoader.LoadInteger(xn, "Depth", optional);
+            XmlNode xnMain = xn.SelectSingleNode(this.GetType().Name);
+            this.Contrast = MelbeTor.SettingsLoader.LoadInteger(xnMain, "Contrast", optional);
+            this.MidPoint = MelbeTor.SettingsLoader.LoadInteger(xnMain, "MidPoint", optional);
+            this.CompressionQuality = MelbeTor.SettingsLoader.LoadInteger(xnMain, "CompressionQuality", optional);
+            this.Depth = MelbeTor.SettingsLoader.LoadInteger(xnMain, "Depth", optional);
 
             return this;
         }
